@@ -1,0 +1,82 @@
+using System;
+using Android.Content;
+using Android.Net;
+
+namespace App2
+{
+    /// <summary>
+    /// Shared handlers for the toolbar menu and the navigation drawer, called from the activities.
+    /// </summary>
+    internal class CommonFunctions
+    {
+        /// <summary>
+        /// Always returns true, so every options item counts as handled even when it is not the
+        /// rate item.
+        /// </summary>
+        internal static bool OptionsItemSelected(int id, Android.Content.Context context)
+        {
+            if (id == Resource.Id.action_rate)
+            {
+                // The market scheme fails where no store app handles it, so the catch falls back
+                // to the web store page.
+                try
+                {
+                    context.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse("market://search?q=pub:Sample+Studio")));
+                }
+                catch
+                {
+                    context.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse("http://play.google.com/store/search?q=pub:Sample+Studio")));
+                }
+            }
+            return true;
+        }
+        /// <summary>
+        /// Menu titles map to the "type" extra that MainActivity turns into an image array; the
+        /// title and extra names differ for some entries.
+        /// </summary>
+        internal static Intent NavigationItemSelected(Android.Content.Context context, Android.Content.Intent intent,string id, Android.App.Activity activity)
+        {
+           
+            if (id == "Cars")
+            {
+                intent.PutExtra("type", "mountains");
+            }
+            else if (id == "Flowers")
+            {
+                intent.PutExtra("type", "flowers");
+            }
+            else if (id == "Nature")
+            {
+                intent.PutExtra("type", "buildings");
+            }
+            else if (id == "Roads")
+            {
+                intent.PutExtra("type", "roads");
+            }
+            else if (id == "Others")
+            {
+                intent.PutExtra("type", "others");
+            }
+            else if (id == "Rivers")
+            {
+                intent.PutExtra("type", "rivers");
+            }
+            else if (id == "Privacy Policy")
+            {
+                context.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse("https://app-policy.example/privacy-policy")));
+
+            }
+            // Exit closes the whole task; every other title, including Privacy Policy or an
+            // unknown one, also starts the given intent.
+            if (id == "Exit")
+            {
+                activity.FinishAffinity();
+            }
+            else
+            {
+                context.StartActivity(intent);
+            }
+            return intent;
+        }
+    }
+}
