@@ -31,6 +31,38 @@ namespace App2
             return true;
         }
         /// <summary>
+        /// The image array of a "type" extra, for both activities; a missing or unknown type falls
+        /// through to the others array.
+        /// </summary>
+        internal static Android.Content.Res.TypedArray ImagesOfType(Android.Content.Res.Resources Resources, string type)
+        {
+            global::Android.Content.Res.TypedArray imgs = null;
+            if (type == "mountains")
+            {
+                 imgs = Resources.ObtainTypedArray(Resource.Array.new_array);
+            }else if (type=="flowers")
+            {
+                 imgs = Resources.ObtainTypedArray(Resource.Array.flowers_array);
+            }
+            else if (type == "buildings")
+            {
+                 imgs = Resources.ObtainTypedArray(Resource.Array.nature_array);
+            }
+            else if (type == "roads")
+            {
+                 imgs = Resources.ObtainTypedArray(Resource.Array.roads_array);
+            }
+            else if (type == "rivers")
+            {
+                 imgs = Resources.ObtainTypedArray(Resource.Array.rivers_array);
+            }
+            else
+            {
+                 imgs = Resources.ObtainTypedArray(Resource.Array.others_array);
+            }
+            return imgs;
+        }
+        /// <summary>
         /// Menu titles map to the "type" extra that MainActivity turns into an image array; the
         /// title and extra names differ for some entries.
         /// </summary>

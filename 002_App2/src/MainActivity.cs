@@ -59,32 +59,8 @@ namespace App2
             PhotoView imageView = FindViewById<PhotoView>(Resource.Id.photo_view);
             IMenu menu = amv.Menu;
             MenuInflater.Inflate(Resource.Menu.my_bottom_menu, menu);
-            global::Android.Content.Res.TypedArray imgs = null;
-           // A missing or unknown type falls through to the others array.
            string type= Intent.GetStringExtra("type");
-            if (type == "mountains")
-            {
-                 imgs = Resources.ObtainTypedArray(Resource.Array.new_array);
-            }else if (type=="flowers")
-            {
-                 imgs = Resources.ObtainTypedArray(Resource.Array.flowers_array);
-            }
-            else if (type == "buildings")
-            {
-                 imgs = Resources.ObtainTypedArray(Resource.Array.nature_array);
-            }
-            else if (type == "roads")
-            {
-                 imgs = Resources.ObtainTypedArray(Resource.Array.roads_array);
-            }
-            else if (type == "rivers")
-            {
-                 imgs = Resources.ObtainTypedArray(Resource.Array.rivers_array);
-            }
-            else
-            {
-                 imgs = Resources.ObtainTypedArray(Resource.Array.others_array);
-            }
+            global::Android.Content.Res.TypedArray imgs = CommonFunctions.ImagesOfType(Resources, type);
             TextView hfval = FindViewById<TextView>(Resource.Id.h1);
             hfval.Text = Intent.GetStringExtra("id2");
             // "id2" must be a number, optionally prefixed "Image#"; anything else makes ToInt32
