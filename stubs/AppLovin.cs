@@ -18,8 +18,6 @@ namespace Com.Applovin.Sdk
 		public static AppLovinSdk GetInstance (Context context) => instance;
 		public string MediationProvider { get; set; }
 
-		public static void InitializeSdk (Context context) { }
-
 		public static void InitializeSdk (Context context, ISdkInitializationListener listener) =>
 			new Handler ().PostDelayed (() => listener.OnSdkInitialized (new Configuration ()), 0);
 

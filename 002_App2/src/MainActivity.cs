@@ -46,15 +46,11 @@ namespace App2
             ActionBarDrawerToggle toggle = new ActionBarDrawerToggle(this, drawer, toolbar, Resource.String.navigation_drawer_open, Resource.String.navigation_drawer_close);
             drawer.AddDrawerListener(toggle);
             toggle.SyncState();
-            // Ad SDKs start before the interstitial is created and loaded.
+            // Ad SDKs start; the interstitial is loaded once AppLovin reports it is initialized.
             AudienceNetworkAds.Initialize(this);
             AppLovinSdk.GetInstance(this).MediationProvider = "max";
-            AppLovinSdk.InitializeSdk(this);
             iAd = new MaxInterstitialAd("YOUR_MAX_AD_UNIT_ID", this);
-            iAd.LoadAd();
-            // The listener is attached after LoadAd, so a load that completes first would not
-            // reach it.
-            iAd.SetListener(new InterstitialListener(iAd));
+            AppLovinSdk.InitializeSdk(this, new MaxInitListener(iAd));
             AndroidX.AppCompat.Widget.ActionMenuView amv = FindViewById<AndroidX.AppCompat.Widget.ActionMenuView>(Resource.Id.myActionMenuView);
             PhotoView imageView = FindViewById<PhotoView>(Resource.Id.photo_view);
             IMenu menu = amv.Menu;
@@ -183,8 +179,15 @@ namespace App2
             intent.PutExtra("mimeType", "image/jpeg");
             StartActivity(Intent.CreateChooser(intent, "Set as:"));
         }
+        /// <summary>
+        /// Every fifth click loads a new interstitial, which InterstitialListener shows.
+        /// </summary>
         private void CheckInterval(int interval)
         {
+            if (interval % 5 == 0)
+            {
+                iAd.LoadAd();
+            }
         }
         /// <summary>
         /// Creates DCIM and DCIM/Camera on external storage if absent; any failure is ignored.

@@ -12,8 +12,8 @@ using Com.Applovin.Sdk;
 namespace App2
 {
     /// <summary>
-    /// Alternative start path: attaches the listener before loading, once the SDK reports it is
-    /// initialised.
+    /// Starts the interstitial once the SDK reports it is initialised: attaches the listener, then
+    /// loads.
     /// </summary>
     internal class MaxInitListener : Java.Lang.Object, AppLovinSdk.ISdkInitializationListener
     {

@@ -64,7 +64,7 @@ void PrintScreen()
     foreach (Intent chooser in Host.Choosers.Skip(choosers))
     {
         Intent target = (Intent)chooser.GetParcelableExtra(Intent.ExtraIntent);
-        Console.WriteLine($"  chooser \"{chooser.GetStringExtra(Intent.ExtraTitle)}\": {target.Action} {target.Type} data {target.Data} stream {target.GetParcelableExtra(Intent.ExtraStream)}");
+        Console.WriteLine($"  chooser \"{chooser.GetStringExtra(Intent.ExtraTitle)}\": {target.Action} {target.Type} data {target.Data?.ToString() ?? "none"}, stream {target.GetParcelableExtra(Intent.ExtraStream)?.ToString() ?? "none"}");
     }
     foreach (string url in Host.UrlsOpened.Skip(urls)) Console.WriteLine($"  URL opened: {url}");
     foreach (string permission in Host.PermissionsAsked.Skip(permissions)) Console.WriteLine($"  permission asked: {permission}");
