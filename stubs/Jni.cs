@@ -242,9 +242,6 @@ namespace Android.Runtime
 		}
 
 		internal static string ClassName (object value) => value switch {
-			string => "java/lang/String",
-			ArrayList => "java/util/ArrayList",
-			JavaClass => "java/lang/Class",
 			Java.Lang.Object peer => Lineage (peer.GetType ()).Select (t => t.GetCustomAttribute<RegisterAttribute> (false)?.Name).FirstOrDefault (n => n != null),
 			_ => value.GetType ().GetCustomAttribute<JniTypeSignatureAttribute> ().SimpleReference,
 		};
