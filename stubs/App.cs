@@ -142,10 +142,14 @@ namespace Android.Content.Res
 			designer = app.GetTypes ().First (t => t.Name == "Resource" && t.GetNestedType ("Layout") != null);
 		}
 
-		public TypedArray ObtainTypedArray (int id) => new TypedArray (Files ("values/")
-			.SelectMany (f => XElement.Load (app.GetManifestResourceStream (f)).Elements ("array"))
-			.First (a => (string) a.Attribute ("name") == Name (id))
-			.Elements ("item").Select (item => Id (item.Value)).ToArray ());
+		public TypedArray ObtainTypedArray (int id)
+		{
+			string name = Name (id);
+			return new TypedArray (Files ("values/")
+				.SelectMany (f => XElement.Load (app.GetManifestResourceStream (f)).Elements ("array"))
+				.First (a => (string) a.Attribute ("name") == name)
+				.Elements ("item").Select (item => Id (item.Value)).ToArray ());
+		}
 
 		/// <summary>The id of a reference such as @drawable/car1 or @+id/h1.</summary>
 		internal int Id (string reference)

@@ -247,7 +247,7 @@ namespace Android.Runtime
 		};
 
 		internal static bool IsInstanceOf (object value, string className) => value is Java.Lang.Object peer
-			? Lineage (peer.GetType ()).Concat (peer.GetType ().GetInterfaces ()).Any (t => t.GetCustomAttribute<RegisterAttribute> (false)?.Name == className)
+			? Bindings (peer.GetType ()).Any (t => t.GetCustomAttribute<RegisterAttribute> (false)?.Name == className)
 			: javaTypes.TryGetValue (className, out Type type) && type.IsInstanceOfType (value);
 
 		static IEnumerable<Type> Lineage (Type type)
@@ -255,6 +255,9 @@ namespace Android.Runtime
 			for (; type != null; type = type.BaseType)
 				yield return type;
 		}
+
+		/// <summary>A type, its base types and its interfaces: the bindings a managed peer has.</summary>
+		static IEnumerable<Type> Bindings (Type type) => Lineage (type).Concat (type.GetInterfaces ());
 
 		/// <summary>The JNI types of a signature's parameters, and of its result in returns.</summary>
 		static List<string> Parameters (string signature, out string returns)
@@ -306,7 +309,7 @@ namespace Android.Runtime
 		{
 			if (!(target is Java.Lang.Object peer))
 				return Member (target.GetType (), name, args.Length).Invoke (target, Everything, null, args, null);
-			var bound = Lineage (peer.GetType ()).Concat (peer.GetType ().GetInterfaces ())
+			var bound = Bindings (peer.GetType ())
 				.SelectMany (t => t.GetMethods (Everything | BindingFlags.DeclaredOnly))
 				.Select (m => (Method: m, Register: m.GetCustomAttribute<RegisterAttribute> ()))
 				.First (m => m.Register?.Name == name && m.Register.Signature == signature);
