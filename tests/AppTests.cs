@@ -92,7 +92,7 @@ namespace App2.Tests
             Host.OpenDrawer();
             Host.Tap("Privacy Policy");
             Assert.Equal("https://app-policy.example/privacy-policy", Assert.Single(Host.UrlsOpened));
-            Host.Back();
+            Assert.IsType<MainActivity>(Host.Current);
             Host.OpenDrawer();
             Host.Tap("Exit");
             Assert.Null(Host.Current);

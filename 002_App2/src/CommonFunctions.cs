@@ -98,13 +98,13 @@ namespace App2
                 context.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse("https://app-policy.example/privacy-policy")));
 
             }
-            // Exit closes the whole task; every other title, including Privacy Policy or an
-            // unknown one, also starts the given intent.
+            // Exit closes the whole task; Privacy Policy only opens its page; every other title
+            // starts the given intent.
             if (id == "Exit")
             {
                 activity.FinishAffinity();
             }
-            else
+            else if (id != "Privacy Policy")
             {
                 context.StartActivity(intent);
             }
