@@ -96,15 +96,15 @@ namespace App2
             else if (id == "Privacy Policy")
             {
                 context.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse("https://app-policy.example/privacy-policy")));
-
+                return intent;
             }
-            // Exit closes the whole task; Privacy Policy only opens its page; every other title
-            // starts the given intent.
+            // Exit closes the whole task; every other title, including an unknown one, starts the
+            // given intent.
             if (id == "Exit")
             {
                 activity.FinishAffinity();
             }
-            else if (id != "Privacy Policy")
+            else
             {
                 context.StartActivity(intent);
             }
