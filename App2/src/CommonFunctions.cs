@@ -34,31 +34,31 @@ namespace App2
         /// The image array of a "type" extra, for both activities; a missing or unknown type falls
         /// through to the others array.
         /// </summary>
-        internal static Android.Content.Res.TypedArray ImagesOfType(Android.Content.Res.Resources Resources, string type)
+        internal static Android.Content.Res.TypedArray ImagesOfType(Android.Content.Res.Resources resources, string type)
         {
             global::Android.Content.Res.TypedArray imgs = null;
             if (type == "mountains")
             {
-                 imgs = Resources.ObtainTypedArray(Resource.Array.new_array);
+                 imgs = resources.ObtainTypedArray(Resource.Array.new_array);
             }else if (type=="flowers")
             {
-                 imgs = Resources.ObtainTypedArray(Resource.Array.flowers_array);
+                 imgs = resources.ObtainTypedArray(Resource.Array.flowers_array);
             }
             else if (type == "buildings")
             {
-                 imgs = Resources.ObtainTypedArray(Resource.Array.nature_array);
+                 imgs = resources.ObtainTypedArray(Resource.Array.nature_array);
             }
             else if (type == "roads")
             {
-                 imgs = Resources.ObtainTypedArray(Resource.Array.roads_array);
+                 imgs = resources.ObtainTypedArray(Resource.Array.roads_array);
             }
             else if (type == "rivers")
             {
-                 imgs = Resources.ObtainTypedArray(Resource.Array.rivers_array);
+                 imgs = resources.ObtainTypedArray(Resource.Array.rivers_array);
             }
             else
             {
-                 imgs = Resources.ObtainTypedArray(Resource.Array.others_array);
+                 imgs = resources.ObtainTypedArray(Resource.Array.others_array);
             }
             return imgs;
         }
@@ -66,41 +66,41 @@ namespace App2
         /// Menu titles map to the "type" extra that MainActivity turns into an image array; the
         /// title and extra names differ for some entries.
         /// </summary>
-        internal static Intent NavigationItemSelected(Android.Content.Context context, Android.Content.Intent intent,string id, Android.App.Activity activity)
+        internal static Intent NavigationItemSelected(Android.Content.Context context, Android.Content.Intent intent,string title, Android.App.Activity activity)
         {
            
-            if (id == "Cars")
+            if (title == "Cars")
             {
                 intent.PutExtra("type", "mountains");
             }
-            else if (id == "Flowers")
+            else if (title == "Flowers")
             {
                 intent.PutExtra("type", "flowers");
             }
-            else if (id == "Nature")
+            else if (title == "Nature")
             {
                 intent.PutExtra("type", "buildings");
             }
-            else if (id == "Roads")
+            else if (title == "Roads")
             {
                 intent.PutExtra("type", "roads");
             }
-            else if (id == "Others")
+            else if (title == "Others")
             {
                 intent.PutExtra("type", "others");
             }
-            else if (id == "Rivers")
+            else if (title == "Rivers")
             {
                 intent.PutExtra("type", "rivers");
             }
-            else if (id == "Privacy Policy")
+            else if (title == "Privacy Policy")
             {
                 context.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse("https://app-policy.example/privacy-policy")));
                 return intent;
             }
             // Exit closes the whole task; every other title, including an unknown one, starts the
             // given intent.
-            if (id == "Exit")
+            if (title == "Exit")
             {
                 activity.FinishAffinity();
             }

@@ -57,11 +57,11 @@ namespace App2
             MenuInflater.Inflate(Resource.Menu.my_bottom_menu, menu);
            string type= Intent.GetStringExtra("type");
             global::Android.Content.Res.TypedArray imgs = CommonFunctions.ImagesOfType(Resources, type);
-            TextView hfval = FindViewById<TextView>(Resource.Id.h1);
-            hfval.Text = Intent.GetStringExtra("id2");
+            TextView indexLabel = FindViewById<TextView>(Resource.Id.h1);
+            indexLabel.Text = Intent.GetStringExtra("id2");
             // "id2" must be a number, optionally prefixed "Image#"; anything else makes ToInt32
             // throw here.
-            int i = global::System.Convert.ToInt32(hfval.Text.Replace("Image#", ""));
+            int i = global::System.Convert.ToInt32(indexLabel.Text.Replace("Image#", ""));
             // A missing resource gives -1 to Glide.
             Glide.With(this).Load(imgs.GetResourceId(i, -1)).Into(imageView);
             int interval = 0;
@@ -71,14 +71,14 @@ namespace App2
                 interval++;
                 // Later writes to the label store the bare number, which is why the prefix is
                 // stripped again.
-                i = global::System.Convert.ToInt32(hfval.Text.Replace("Image#", ""));
+                i = global::System.Convert.ToInt32(indexLabel.Text.Replace("Image#", ""));
                 if (e.Item.TitleFormatted.ToString() == "Forward")
                 {
                     // Forward stops at the last index, length - 1.
                     int length = imgs.Length() -1;
                     if (i < length)
                     {
-                        hfval.Text = (i + 1).ToString();
+                        indexLabel.Text = (i + 1).ToString();
                         Glide.With(this).Load(imgs.GetResourceId((i + 1), -1)).Into(imageView);
                     }
                 }else if(e.Item.TitleFormatted.ToString() == "Back")
@@ -86,7 +86,7 @@ namespace App2
                     // Back stops at index 0.
                     if(i != 0)
                     {
-                        hfval.Text = (i - 1).ToString();
+                        indexLabel.Text = (i - 1).ToString();
                         Glide.With(this).Load(imgs.GetResourceId((i - 1), -1)).Into(imageView);
                     }
                 }else if(e.Item.TitleFormatted.ToString() == "Share")
@@ -196,16 +196,16 @@ namespace App2
         {
             try
             {
-                Java.IO.File storegyDirectory;
-                storegyDirectory = new Java.IO.File(Android.OS.Environment.ExternalStorageDirectory.AbsolutePath + Java.IO.File.Separator + "DCIM");
-                if (!storegyDirectory.Exists())
+                Java.IO.File storageDirectory;
+                storageDirectory = new Java.IO.File(Android.OS.Environment.ExternalStorageDirectory.AbsolutePath + Java.IO.File.Separator + "DCIM");
+                if (!storageDirectory.Exists())
                 {
-                    storegyDirectory.Mkdir();
+                    storageDirectory.Mkdir();
                 }
-                storegyDirectory = new Java.IO.File(Android.OS.Environment.ExternalStorageDirectory.AbsolutePath + Java.IO.File.Separator + "DCIM" + Java.IO.File.Separator + "Camera");
-                if (!storegyDirectory.Exists())
+                storageDirectory = new Java.IO.File(Android.OS.Environment.ExternalStorageDirectory.AbsolutePath + Java.IO.File.Separator + "DCIM" + Java.IO.File.Separator + "Camera");
+                if (!storageDirectory.Exists())
                 {
-                    storegyDirectory.Mkdir();
+                    storageDirectory.Mkdir();
                 }
             }
             catch
@@ -247,8 +247,8 @@ namespace App2
         public bool OnNavigationItemSelected(IMenuItem item)
         {
             Intent intent = new Intent(this, typeof(App.SecondActivity));
-            var id = item.TitleFormatted.ToString();
-            CommonFunctions.NavigationItemSelected(this,intent, id,this);
+            var title = item.TitleFormatted.ToString();
+            CommonFunctions.NavigationItemSelected(this,intent, title,this);
             DrawerLayout drawer = FindViewById<DrawerLayout>(Resource.Id.drawer_layout);
             drawer.CloseDrawer(AndroidX.Core.View.GravityCompat.Start);
             return true;
