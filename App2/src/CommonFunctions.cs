@@ -13,7 +13,7 @@ namespace App2
         /// Always returns true, so every options item counts as handled even when it is not the
         /// rate item.
         /// </summary>
-        internal static bool OptionsItemSelected(int id, Android.Content.Context context)
+        internal static bool OptionsItemSelected(int id, Context context)
         {
             if (id == Resource.Id.action_rate)
             {
@@ -36,7 +36,7 @@ namespace App2
         /// </summary>
         internal static Android.Content.Res.TypedArray ImagesOfType(Android.Content.Res.Resources resources, string type)
         {
-            global::Android.Content.Res.TypedArray imgs = null;
+            Android.Content.Res.TypedArray imgs = null;
             if (type == "mountains")
             {
                  imgs = resources.ObtainTypedArray(Resource.Array.new_array);
@@ -66,7 +66,7 @@ namespace App2
         /// Menu titles map to the "type" extra that MainActivity turns into an image array; the
         /// title and extra names differ for some entries.
         /// </summary>
-        internal static Intent NavigationItemSelected(Android.Content.Context context, Android.Content.Intent intent,string title, Android.App.Activity activity)
+        internal static Intent NavigationItemSelected(Context context, Intent intent,string title, Android.App.Activity activity)
         {
            
             if (title == "Cars")

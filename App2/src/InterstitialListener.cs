@@ -56,14 +56,14 @@ namespace App2
                 retryAttempt++;
                 // Delay is 2^min(6, attempt) seconds: 2 s, 4 s, 8 s ... capped at 64 s from the
                 // sixth failure on.
-                long delayMillis = TimeUnit.Seconds.ToMillis((long)Math.Pow(2, System.Math.Min(6, retryAttempt)));
+                long delayMillis = TimeUnit.Seconds.ToMillis((long)Math.Pow(2, Math.Min(6, retryAttempt)));
 
                 // Handler() binds to the calling thread's looper, so the retry runs on the thread
                 // that reported the failure.
-                new Handler().PostDelayed(new global::System.Action(()=> {
+                new Handler().PostDelayed(()=> {
 
                     iAd.LoadAd();
-                }), delayMillis);
+                }, delayMillis);
             } catch { }
         }
 

@@ -25,7 +25,7 @@ using Com.Bumptech.Glide;
 namespace App2
 {
     [Activity(Label = "@string/app_name", Theme = "@style/AppTheme.NoActionBar")]
-    public partial class MainActivity : AndroidX.AppCompat.App.AppCompatActivity, NavigationView.IOnNavigationItemSelectedListener
+    public partial class MainActivity : AppCompatActivity, NavigationView.IOnNavigationItemSelectedListener
     {
         MaxInterstitialAd iAd;
         AdView adView;
@@ -56,12 +56,12 @@ namespace App2
             IMenu menu = amv.Menu;
             MenuInflater.Inflate(Resource.Menu.my_bottom_menu, menu);
            string type= Intent.GetStringExtra("type");
-            global::Android.Content.Res.TypedArray imgs = CommonFunctions.ImagesOfType(Resources, type);
+            TypedArray imgs = CommonFunctions.ImagesOfType(Resources, type);
             TextView indexLabel = FindViewById<TextView>(Resource.Id.h1);
             indexLabel.Text = Intent.GetStringExtra("id2");
             // "id2" must be a number, optionally prefixed "Image#"; anything else makes ToInt32
             // throw here.
-            int i = global::System.Convert.ToInt32(indexLabel.Text.Replace("Image#", ""));
+            int i = Convert.ToInt32(indexLabel.Text.Replace("Image#", ""));
             // A missing resource gives -1 to Glide.
             Glide.With(this).Load(imgs.GetResourceId(i, -1)).Into(imageView);
             int interval = 0;
@@ -71,7 +71,7 @@ namespace App2
                 interval++;
                 // Later writes to the label store the bare number, which is why the prefix is
                 // stripped again.
-                i = global::System.Convert.ToInt32(indexLabel.Text.Replace("Image#", ""));
+                i = Convert.ToInt32(indexLabel.Text.Replace("Image#", ""));
                 if (e.Item.TitleFormatted.ToString() == "Forward")
                 {
                     // Forward stops at the last index, length - 1.
@@ -79,7 +79,7 @@ namespace App2
                     if (i < length)
                     {
                         indexLabel.Text = (i + 1).ToString();
-                        Glide.With(this).Load(imgs.GetResourceId((i + 1), -1)).Into(imageView);
+                        Glide.With(this).Load(imgs.GetResourceId(i + 1, -1)).Into(imageView);
                     }
                 }else if(e.Item.TitleFormatted.ToString() == "Back")
                 {
@@ -87,14 +87,14 @@ namespace App2
                     if(i != 0)
                     {
                         indexLabel.Text = (i - 1).ToString();
-                        Glide.With(this).Load(imgs.GetResourceId((i - 1), -1)).Into(imageView);
+                        Glide.With(this).Load(imgs.GetResourceId(i - 1, -1)).Into(imageView);
                     }
                 }else if(e.Item.TitleFormatted.ToString() == "Share")
                 {
                     CheckDir();
                     // From API 23 the storage permission is requested at runtime; while it is not
                     // granted this click only asks, and the user must tap again after granting.
-                    if ((int)Build.VERSION.SdkInt >= 23)
+                    if (Build.VERSION.SdkInt >= BuildVersionCodes.M)
                     {
                         if (this.CheckSelfPermission(Android.Manifest.Permission.WriteExternalStorage) != Permission.Granted)
                         {
@@ -117,7 +117,7 @@ namespace App2
                 else if(e.Item.TitleFormatted.ToString() == "Set")
                 {
                     CheckDir();
-                    if ((int)Build.VERSION.SdkInt >= 23)
+                    if (Build.VERSION.SdkInt >= BuildVersionCodes.M)
                     {
                         if (this.CheckSelfPermission(Android.Manifest.Permission.WriteExternalStorage) != Permission.Granted)
                         {
@@ -153,11 +153,11 @@ namespace App2
         /// </summary>
         private void ShareWallpaper(TypedArray imgs, int i)
         {
-            Bitmap icon = Android.Graphics.BitmapFactory.DecodeResource(Resources,
+            Bitmap icon = BitmapFactory.DecodeResource(Resources,
                            imgs.GetResourceId(i, -1));
             // Uri.Parse receives whatever InsertImage returns; a failed insert leaves no usable
             // URI.
-            Android.Net.Uri bmpUri = Android.Net.Uri.Parse(Android.Provider.MediaStore.Images.Media.InsertImage(ContentResolver, icon, DateTime.Now.ToString(), null));
+            Android.Net.Uri bmpUri = Android.Net.Uri.Parse(MediaStore.Images.Media.InsertImage(ContentResolver, icon, DateTime.Now.ToString(), null));
 
             Intent share = new Intent(Intent.ActionSend);
             share.SetType("image/*");
@@ -170,9 +170,9 @@ namespace App2
         /// </summary>
         private void SetAsWallpaper(TypedArray imgs, int i)
         {
-            Bitmap icon = Android.Graphics.BitmapFactory.DecodeResource(Resources,
+            Bitmap icon = BitmapFactory.DecodeResource(Resources,
                            imgs.GetResourceId(i, -1));
-            Android.Net.Uri bmpUri = Android.Net.Uri.Parse(Android.Provider.MediaStore.Images.Media.InsertImage(ContentResolver, icon, DateTime.Now.ToString(), null));
+            Android.Net.Uri bmpUri = Android.Net.Uri.Parse(MediaStore.Images.Media.InsertImage(ContentResolver, icon, DateTime.Now.ToString(), null));
             Intent intent = new Intent(Intent.ActionAttachData);
             intent.AddCategory(Intent.CategoryDefault);
             intent.SetDataAndType(bmpUri, "image/jpeg");
